@@ -31,7 +31,7 @@ public sealed class Site : IDisposable
             {
                 if (Http.GetAsync("/").Result.StatusCode != HttpStatusCode.BadGateway) return;
             }
-            catch (AggregateException) when (DateTime.Now < deadline && !start.HasExited) { }
+            catch (AggregateException) { }
             if (DateTime.Now > deadline || start.HasExited) throw new TimeoutException("the site did not start");
             Thread.Sleep(500);
         }
