@@ -32,7 +32,11 @@ public sealed class Site : IDisposable
                 if (Http.GetAsync("/").Result.StatusCode != HttpStatusCode.BadGateway) return;
             }
             catch (AggregateException) { }
-            if (DateTime.Now > deadline || start.HasExited) throw new TimeoutException("the site did not start");
+            if (DateTime.Now > deadline || start.HasExited)
+            {
+                Dispose();
+                throw new TimeoutException("the site did not start");
+            }
             Thread.Sleep(500);
         }
     }
