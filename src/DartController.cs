@@ -30,12 +30,12 @@ namespace TordaVia.Controllers
         }
 
         /// <summary>
-        /// Builds the path "/sampleclient/Assign_Student_Device". The district segment is a fixed
+        /// Redirects to "/sampleclient/Assign_Student_Device". The district segment is a fixed
         /// literal, so this never carries over a client from the incoming request.
         /// </summary>
         public RedirectResult Index()
         {
-            return Redirect("/" + "sampleclient" + "/" + "Assign_Student_Device");
+            return Redirect("/sampleclient/Assign_Student_Device");
         }
 
         /// <summary>
